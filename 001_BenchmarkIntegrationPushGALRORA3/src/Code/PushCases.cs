@@ -1,0 +1,123 @@
+using Benchmark.Integration.Push.GALRORA3.Model;
+using System.Collections.Generic;
+using CaseManagementSvc;
+using System.Linq;
+using System.ServiceModel;
+using Benchmark.Integration.Push.GALRORA3.DataAccess;
+using System.Configuration;
+using System.Threading;
+
+namespace Benchmark.Integration.Push.GALRORA3.Code
+{
+    internal static class PushCases
+    {
+        private static void Push(List<string> updCases, string endpoint)
+        {
+            // An empty list returns at once; a null list passes this check, because the comparison
+            // is false, and fails later.
+            if (updCases?.Count < 1) return;
+
+            var updates = new Update
+            {
+                CaseUpdates = updCases.Select(x => new CourtsInfoType
+                {
+                    ActivityKeys = null,
+                    CaseId = $"{x}",
+                    IsNew = false,
+                    Parts = new GALRORACaseParts { All = true },
+                    Reason = UpdateActionReasonType.Add
+                }).ToList(),
+                ExecutionMode = ExecutionModeCategory.ProductionImmediate,
+                RequestId = "GALRORA-SYNC-REQUEST",
+                RequestTimestamp = System.DateTime.Now,
+                RequestTimestampSpecified = true
+            };
+
+            var result = new CourtsResult();
+            var resUpdate = new UpdateResponse();
+            var basicBinding = new BasicHttpBinding
+            {
+                ReaderQuotas = System.Xml.XmlDictionaryReaderQuotas.Max
+            };
+            var endpointAddr = new EndpointAddress(endpoint);
+
+            // The loop body runs for i = 0 through 5, so there are up to six attempts, with a five
+            // second pause after each failure.
+            int i = 0;
+            bool worked = false;
+            DataAccess.DataAccess.WriteServiceLog("Progress", $"Attempting {updCases.Count} cases, {updates.CaseUpdates.Sum(x => x.Parts.Length)} parts", string.Empty, updates.CaseUpdates.Select(x => x.CaseId)?.ToString(), string.Empty);
+
+            // Any exception, including one thrown while logging, counts as a failed attempt and is
+            // retried with the same request.
+            while (i++ <= 5)
+            {
+                try
+                {
+                    using (var cli = new PortTypeClient(basicBinding, endpointAddr))
+                    {
+                        cli.allCourtsUpdate(updates, out result, out resUpdate);
+                        // Errors reported for single cases in the response do not cause a retry;
+                        // they are only logged.
+                        var allUpdates = result.CourtsUpdatesAndResults.Length;
+                        var errors = result.CourtsUpdatesAndResults.Where(x => x.Error != null);
+                        var errrCount = errors.Count();
+
+                        var errrCnt = 0;
+                        foreach (var item in errors)
+                        {
+                            DataAccess.DataAccess.WriteServiceLog("Error", $"Error {++errrCnt} of {errrCount}", item.Error.Message, updCases.ToString(), string.Empty);
+                        }
+
+                        DataAccess.DataAccess.WriteServiceLog("Progress", $"{allUpdates} updated, {errrCount} error{(errrCount == 1 ? string.Empty : "s")}", string.Empty, updCases.ToString(), string.Empty);
+                        worked = true;
+                        break;
+                    }
+                }
+                catch (System.Exception ex)
+                {
+                    DataAccess.DataAccess.WriteServiceLog("Error", $"Message(s) from inner webservice error {i} ({ex.GetType().Name})", ex.ToString(), string.Empty, string.Empty);
+                    Thread.Sleep(5000);
+                }
+            }
+
+            // On failure the batch is skipped and the run goes on; the last-run time is still
+            // updated afterwards.
+            if (!worked)
+            {
+                DataAccess.DataAccess.WriteServiceLog("Error", $"Could not connect to webservice after 5 tries, cases=", string.Empty, updCases.ToString(), string.Empty);
+                return;
+            }
+
+            DataAccess.DataAccess.WriteServiceLog("Progress", $"SUCCESS: Pushed {updates.CaseUpdates.Length} case{(updates.CaseUpdates.Length == 1 ? string.Empty : "s")} with {updates.CaseUpdates.Sum(x => x.Parts.Length)} parts", string.Empty, string.Empty, string.Empty);
+        }
+
+        /// <summary>
+        /// Pushes the changed case numbers in batches, then records the last-run time that the
+        /// procedure returned.
+        /// </summary>
+        public static void Execute()
+        {
+            var batchSize = 100;
+            // A missing or non-numeric batchSize keeps 100; a value of zero would cause a division
+            // by zero below.
+            if (int.TryParse(ConfigurationManager.AppSettings["batchSize"] ?? "", out int b))
+            {
+                batchSize = b;
+            }
+            var endpoint = ConfigurationManager.AppSettings["endpoint"];
+
+            var cases = DataAccess.DataAccess.GetCasesToPush();
+            var updCases = cases.UpdateCase;
+            var allCases = updCases.Count;
+
+            // PUSH CASES
+            for (var pg = 1; pg <= (allCases / batchSize) + 1; pg++)
+            {
+                var caseSet = updCases.Skip((pg - 1) * batchSize).Take(batchSize).ToList();
+                Push(caseSet.Select(x => x.CaseNumber).ToList(), endpoint);
+            }
+
+            DataAccess.DataAccess.UpdateLastRan(cases.LastRan);
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using AutoMapper;
+using Benchmark.Integration.Push.GALRORA3.Model;
+using Clerk.CaseManagement.GALRORA.Contracts.Model;
+using Clerk.CaseManagement.GALRORA.Contracts.Service;
+using Clerk.CaseManagement.GALRORA.Contracts.Service.Model;
+
+namespace Benchmark.Integration.Push.GALRORA3.Mapping
+{
+    /// <summary>
+    /// No mappings are defined in this class.
+    /// </summary>
+    static class Mapper
+    {
+    }
+}

@@ -1,0 +1,212 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using AutoMapper;
+using Benchmark.Integration.Push.GALRORA3.DataAccess;
+using Benchmark.Integration.Push.GALRORA3.ECaseService;
+using Benchmark.Integration.Push.GALRORA3.Model;
+using Clerk.CaseManagement.GALRORA.Contracts.Model;
+using PushModel = Benchmark.Integration.Push.GALRORA3.Model.PushModel;
+
+namespace Benchmark.Integration.Push.GALRORA3
+{
+    static class PushServiceWorker
+    { 
+        /// <summary>
+        /// Cases are sent before charges and parties, and the last-run time is saved only if every
+        /// step returns without throwing; a failure before then leaves it unchanged, so the same
+        /// changes are picked up again next run.
+        /// </summary>
+        public static void DoWork()
+        {
+            try
+            {
+                WriteLog("Starting Process");
+                var service = new ServiceAccess();
+                var changes = GetPushCases();
+                // Set before the maps are used so null source members and collections map to null
+                // rather than defaults.
+                Mapper.Configuration.AllowNullDestinationValues = true;
+                Mapper.Configuration.AllowNullCollections = true;
+                SendCaseChanges(changes, service);
+                SendChargeChanges(changes, service);
+                SendPartyChanges(changes, service);
+                WriteLog("Updating Last Run");
+                DataAccess.DataAccess.UpdateLastRan(changes.LastRan);
+                WriteLog("End Process");
+            }
+            catch (Exception ex)
+            {
+                WriteLog(ex.ToString(), EventLogEntryType.Error);
+            }
+        }
+
+        private static global::Benchmark.Integration.Push.GALRORA3.Model.PushModel GetPushCases()
+        {
+            WriteLog("Getting Updates Start");
+            var result = DataAccess.DataAccess.GetCasesToPush();
+            WriteLog("Getting Updates End");
+            return result;
+        }
+
+        private static void SendPartyChanges(Benchmark.Integration.Push.GALRORA3.Model.PushModel changes, ServiceAccess service)
+        {
+            WriteLog("Sending Party Changes Start");
+            // Case IDs go to the query as comma-joined lists of at most 1000, e.g. 2500 IDs make
+            // three queries of 1000, 1000 and 500.
+            var caseids = changes.UpdateParties.Select(x => x.CaseID).ToList();
+
+            var partycontainers = new List<PushGalroraParty>();
+            foreach (var batch in caseids.Batch(1000))
+            {
+                partycontainers.AddRange(DataAccess.DataAccess.GetCaseParties(String.Join(",", batch)));
+            }
+
+
+            Mapper.CreateMap<PushGalroraParty, GalroraParty>();
+            // Parties are sent per uniform case number, five per call; the application ID of the
+            // first row stands for the whole group.
+            foreach (var group in partycontainers.GroupBy(x => x.UniformCaseNumber))
+            {
+
+                // A failure is logged and only skips the rest of this case's batches; other cases
+                // still go out.
+                try
+                {
+                    foreach (var batch in Mapper.Map<List<GalroraParty>>(@group.ToList()).Batch(5))
+                    {
+                        service.ReceiveParties(@group.Key, @group.ElementAt(0).ApplicationId, batch.ToList());
+                    }
+                }
+                catch (Exception err)
+                {
+                    WriteLog(err.ToString(), EventLogEntryType.Error);
+                }
+            }
+
+            WriteLog("Sending Party Changes End");
+        }
+
+        private static void SendCaseChanges(Benchmark.Integration.Push.GALRORA3.Model.PushModel changes, ServiceAccess service)
+        {
+            WriteLog("Sending Case Changes Start");
+            var caseids = changes.UpdateCase.Select(x => x.CaseID).ToList();
+            var casecontainers = new List<PushGalroRaCase>();
+            foreach (var batch in caseids.Batch(1000))
+            {
+                casecontainers.AddRange(DataAccess.DataAccess.GetCases(String.Join(",", batch)));
+            }
+            Mapper.CreateMap<PushGalroRaCase, GalroraCaseMaster>();
+            foreach (var casecontainer in casecontainers)
+            {
+                // Each case is sent alone, so one failing case does not stop the others.
+                try
+                {
+                    var test = Mapper.Map<GalroraCaseMaster>(casecontainer);
+                    service.ReceiveCase(casecontainer.UniformCaseNumber, casecontainer.ApplicationId, test);
+                }
+                catch (Exception err)
+                {
+                    WriteLog(err.ToString(), EventLogEntryType.Error);
+                }
+            }
+
+            WriteLog("Sending Case Changes End");
+        }
+
+        private static void SendChargeChanges(Benchmark.Integration.Push.GALRORA3.Model.PushModel changes, ServiceAccess service)
+        {
+            WriteLog("Sending Charge Changes Start");
+            var caseids = changes.UpdateCharges.Select(x => x.CaseID).ToList();
+            var chargecontainers = new List<PushGalroraCharge>();
+            foreach (var batch in caseids.Batch(1000))
+            {
+                chargecontainers.AddRange(DataAccess.DataAccess.GetCaseCharges(String.Join(",", batch)));
+            }
+
+            Mapper.CreateMap<PushGalroraCharge, GalroraCharge>();
+            // Same grouping as parties: five charges per call, application ID taken from the
+            // group's first row.
+            foreach (var group in chargecontainers.GroupBy(x => x.UniformCaseNumber))
+            {
+                try
+                {
+                    foreach (var batch in Mapper.Map<List<GalroraCharge>>(@group.ToList()).Batch(5))
+                    {
+                        service.ReceiveCharge(group.Key, @group.ElementAt(0).ApplicationId, batch.ToList());
+                    }
+                }
+                catch (Exception err)
+                {
+                    WriteLog(err.ToString(), EventLogEntryType.Error);
+                }
+            }
+
+
+            WriteLog("Sending Charge Changes End");
+        }
+
+        /// <summary>
+        /// Splits a sequence into arrays of size; a full bucket is handed out and a new one
+        /// started, and the remainder is trimmed with Take, e.g. 7 items by 5 give 5 then 2. An
+        /// empty source yields nothing.
+        /// </summary>
+        public static IEnumerable<IEnumerable<TSource>> Batch<TSource>(
+            this IEnumerable<TSource> source, int size)
+        {
+            TSource[] bucket = null;
+            var count = 0;
+
+            foreach (var item in source)
+            {
+                if (bucket == null)
+                    bucket = new TSource[size];
+
+                bucket[count++] = item;
+                if (count != size)
+                    continue;
+
+                yield return bucket;
+
+                bucket = null;
+                count = 0;
+            }
+
+            // Return the last bucket with all remaining elements
+            if (bucket != null && count > 0)
+                yield return bucket.Take(count);
+        }
+
+
+
+        public static void WriteLog(string message, EventLogEntryType type = EventLogEntryType.Information, string actionParameters = "", string actionResult = "")
+        {
+            try
+            {
+                // Errors go in the error-text column and other types in the message column; the
+                // unused one is empty.
+                var realMessage = type != EventLogEntryType.Error ? message : "";
+                DataAccess.DataAccess.WriteServiceLog(type.ToString(),realMessage,type == EventLogEntryType.Error ? message : "",actionParameters, actionResult);
+            }
+            catch(Exception)
+            {
+                // If the database log fails, the entry goes to the Windows event log, creating the
+                // source on first use.
+                try
+                {
+                    if (!EventLog.SourceExists("GALRORA3.PushService"))
+                    {
+                        EventLog.CreateEventSource("GALRORA3.PushService", "GALRORA3.PushService");
+                    }
+                    EventLog.WriteEntry("GALRORA3.PushService", message, type);
+                }
+                catch
+                {
+                    // Can't log the log....
+                }
+            }
+
+        }
+    }
+}
