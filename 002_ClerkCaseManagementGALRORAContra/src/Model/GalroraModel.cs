@@ -6,6 +6,53 @@ using Reply=Clerk.CaseManagement.GALRORA.Contracts.Model.Reply;
 
 namespace Clerk.CaseManagement.GALRORA.Contracts.Model {
     /// <summary>
+    /// The coded charge fields shared by the initial, prosecutor and court phases. Its Orders stay
+    /// below 9, where the derived phases start.
+    /// </summary>
+    [DataContract]
+    public class GalroraBasePhase {
+        [DataMember(Order = 1, EmitDefaultValue = false)]
+        public GalroraCodeRecord ChargeDegree { get; set; }
+        [DataMember(Order = 2, EmitDefaultValue = false)]
+        public GalroraCodeRecord ChargeGeneralOffense { get; set; }
+        [DataMember(Order = 3, EmitDefaultValue = false)]
+        public GalroraCodeRecord ChargeLevel { get; set; }
+        [DataMember(Order = 4, EmitDefaultValue = false)]
+        public GalroraCodeRecord ChargeNcicCode { get; set; }
+        [DataMember(Order = 5, EmitDefaultValue = false)]
+        public GalroraCodeRecord ChargeOffenseActivity { get; set; }
+        [DataMember(Order = 6, EmitDefaultValue = false)]
+        public GalroraCodeRecord ChargeStatus { get; set; }
+    }
+    [DataContract]
+    public class GalroraBond { }
+    [DataContract]
+    public class GalroraBooking { }
+    [DataContract]
+    public class GalroraCaseAssessment { }
+    [DataContract]
+    public class GalroraCaseCauseOfAction { }
+    [DataContract]
+    public class GalroraCaseResultItem { }
+    [DataContract]
+    public class GalroraCaseStatistics {
+        [DataMember(Order = 1, EmitDefaultValue = false)]
+        public GalroraReopen LastReopen { get; set; }
+    }
+    [DataContract]
+    public class GalroraCaseWritOfArrest { }
+    [DataContract]
+    public class GalroraContactEmail {
+        [DataMember(Order = 1, EmitDefaultValue = false)]
+        public string EmailAddress { get; set; }
+    }
+    [DataContract]
+    public class GalroraCourtEvent { }
+    [DataContract]
+    public class GalroraMugshot { }
+    [DataContract]
+    public class FlexQueryResults { }
+    /// <summary>
     /// The Order values fix the element sequence that DataContractSerializer expects on
     /// deserialization. Renumbering or reordering members breaks interoperability with existing
     /// peers. EmitDefaultValue=false leaves null members off the wire, which keeps the message
@@ -195,6 +242,12 @@ namespace Clerk.CaseManagement.GALRORA.Contracts.Model {
     /// </summary>
     [CollectionDataContract(Namespace = "https://galrora-prod.example/galrora", ItemName = "EmailAddress")]
     public class EmailAddressList : List<string> { }
+
+    /// <summary>
+    /// Each document ID is written as a DocumentId element under the shared namespace.
+    /// </summary>
+    [CollectionDataContract(Namespace = "https://galrora-prod.example/galrora", ItemName = "DocumentId")]
+    public class DocumentIdList : List<string> { }
 
     /// <summary>
     /// Each division is written as a DivisionId element. This type is used by
