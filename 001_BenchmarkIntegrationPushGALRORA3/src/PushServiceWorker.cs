@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Diagnostics;
 using System.Linq;
 using AutoMapper;
+using Benchmark.Integration.Push.GALRORA3.Code;
 using Benchmark.Integration.Push.GALRORA3.DataAccess;
 using Benchmark.Integration.Push.GALRORA3.ECaseService;
 using Benchmark.Integration.Push.GALRORA3.Model;
@@ -13,6 +15,21 @@ namespace Benchmark.Integration.Push.GALRORA3
 {
     static class PushServiceWorker
     { 
+        static PushServiceWorker()
+        {
+            // Set before the maps are used so null source members and collections map to null
+            // rather than defaults. Initialize may run only once a process, so it is made here
+            // rather than on each run.
+            Mapper.Initialize(cfg =>
+            {
+                cfg.AllowNullDestinationValues = true;
+                cfg.AllowNullCollections = true;
+                cfg.CreateMap<PushGalroRaCase, GalroraCaseMaster>();
+                cfg.CreateMap<PushGalroraCharge, GalroraCharge>();
+                cfg.CreateMap<PushGalroraParty, GalroraParty>();
+            });
+        }
+
         /// <summary>
         /// Cases are sent before charges and parties, and the last-run time is saved only if every
         /// step returns without throwing; a failure before then leaves it unchanged, so the same
@@ -23,12 +40,15 @@ namespace Benchmark.Integration.Push.GALRORA3
             try
             {
                 WriteLog("Starting Process");
+                // With a courts update endpoint set, the run pushes through it instead of eCase.
+                if (!string.IsNullOrWhiteSpace(ConfigurationManager.AppSettings["endpoint"]))
+                {
+                    PushCases.Execute();
+                    WriteLog("End Process");
+                    return;
+                }
                 var service = new ServiceAccess();
                 var changes = GetPushCases();
-                // Set before the maps are used so null source members and collections map to null
-                // rather than defaults.
-                Mapper.Configuration.AllowNullDestinationValues = true;
-                Mapper.Configuration.AllowNullCollections = true;
                 SendCaseChanges(changes, service);
                 SendChargeChanges(changes, service);
                 SendPartyChanges(changes, service);
@@ -64,7 +84,6 @@ namespace Benchmark.Integration.Push.GALRORA3
             }
 
 
-            Mapper.CreateMap<PushGalroraParty, GalroraParty>();
             // Parties are sent per uniform case number, five per call; the application ID of the
             // first row stands for the whole group.
             foreach (var group in partycontainers.GroupBy(x => x.UniformCaseNumber))
@@ -97,7 +116,6 @@ namespace Benchmark.Integration.Push.GALRORA3
             {
                 casecontainers.AddRange(DataAccess.DataAccess.GetCases(String.Join(",", batch)));
             }
-            Mapper.CreateMap<PushGalroRaCase, GalroraCaseMaster>();
             foreach (var casecontainer in casecontainers)
             {
                 // Each case is sent alone, so one failing case does not stop the others.
@@ -125,7 +143,6 @@ namespace Benchmark.Integration.Push.GALRORA3
                 chargecontainers.AddRange(DataAccess.DataAccess.GetCaseCharges(String.Join(",", batch)));
             }
 
-            Mapper.CreateMap<PushGalroraCharge, GalroraCharge>();
             // Same grouping as parties: five charges per call, application ID taken from the
             // group's first row.
             foreach (var group in chargecontainers.GroupBy(x => x.UniformCaseNumber))

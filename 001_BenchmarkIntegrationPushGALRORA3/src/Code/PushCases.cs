@@ -24,9 +24,9 @@ namespace Benchmark.Integration.Push.GALRORA3.Code
                     ActivityKeys = null,
                     CaseId = $"{x}",
                     IsNew = false,
-                    Parts = new GALRORACaseParts { All = true },
+                    Parts = new[] { new GALRORACaseParts { All = true } },
                     Reason = UpdateActionReasonType.Add
-                }).ToList(),
+                }).ToArray(),
                 ExecutionMode = ExecutionModeCategory.ProductionImmediate,
                 RequestId = "GALRORA-SYNC-REQUEST",
                 RequestTimestamp = System.DateTime.Now,
@@ -45,7 +45,7 @@ namespace Benchmark.Integration.Push.GALRORA3.Code
             // second pause after each failure.
             int i = 0;
             bool worked = false;
-            DataAccess.DataAccess.WriteServiceLog("Progress", $"Attempting {updCases.Count} cases, {updates.CaseUpdates.Sum(x => x.Parts.Length)} parts", string.Empty, updates.CaseUpdates.Select(x => x.CaseId)?.ToString(), string.Empty);
+            DataAccess.DataAccess.WriteServiceLog("Progress", $"Attempting {updCases.Count} cases, {updates.CaseUpdates.Sum(x => x.Parts.Length)} parts", string.Empty, string.Join(",", updates.CaseUpdates.Select(x => x.CaseId)), string.Empty);
 
             // Any exception, including one thrown while logging, counts as a failed attempt and is
             // retried with the same request.
@@ -65,10 +65,10 @@ namespace Benchmark.Integration.Push.GALRORA3.Code
                         var errrCnt = 0;
                         foreach (var item in errors)
                         {
-                            DataAccess.DataAccess.WriteServiceLog("Error", $"Error {++errrCnt} of {errrCount}", item.Error.Message, updCases.ToString(), string.Empty);
+                            DataAccess.DataAccess.WriteServiceLog("Error", $"Error {++errrCnt} of {errrCount}", item.Error.Message, string.Join(",", updCases), string.Empty);
                         }
 
-                        DataAccess.DataAccess.WriteServiceLog("Progress", $"{allUpdates} updated, {errrCount} error{(errrCount == 1 ? string.Empty : "s")}", string.Empty, updCases.ToString(), string.Empty);
+                        DataAccess.DataAccess.WriteServiceLog("Progress", $"{allUpdates} updated, {errrCount} error{(errrCount == 1 ? string.Empty : "s")}", string.Empty, string.Join(",", updCases), string.Empty);
                         worked = true;
                         break;
                     }
@@ -84,7 +84,7 @@ namespace Benchmark.Integration.Push.GALRORA3.Code
             // updated afterwards.
             if (!worked)
             {
-                DataAccess.DataAccess.WriteServiceLog("Error", $"Could not connect to webservice after 5 tries, cases=", string.Empty, updCases.ToString(), string.Empty);
+                DataAccess.DataAccess.WriteServiceLog("Error", $"Could not connect to webservice after 5 tries, cases=", string.Empty, string.Join(",", updCases), string.Empty);
                 return;
             }
 
@@ -114,7 +114,7 @@ namespace Benchmark.Integration.Push.GALRORA3.Code
             for (var pg = 1; pg <= (allCases / batchSize) + 1; pg++)
             {
                 var caseSet = updCases.Skip((pg - 1) * batchSize).Take(batchSize).ToList();
-                Push(caseSet.Select(x => x.CaseNumber).ToList(), endpoint);
+                Push(caseSet.Select(x => x.UniformCaseNumber).ToList(), endpoint);
             }
 
             DataAccess.DataAccess.UpdateLastRan(cases.LastRan);

@@ -378,7 +378,7 @@ namespace Benchmark.Integration.Push.GALRORA3.DataAccess
 
                     item.CaseStatus = caseStatus;
                     item.CaseSubClassification = caseSubClassification;
-                    item.GalroraMatrixCaseType = galroraMatrixCaseType;
+                    item.StateMatrixCaseType = galroraMatrixCaseType;
                     item.CaseStatistics = stats;
                     // Assumes the statistics object is never null, since it is dereferenced right
                     // here.

@@ -4,6 +4,19 @@ namespace Benchmark.Integration.Push.GALRORA3.ECaseService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public class transmitData {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="transmitData", Namespace="https://eservice.ixmefen.com", Order=0)]
+        public Benchmark.Integration.Push.GALRORA3.ECaseService.transmitDataBody Body;
+        
+        public transmitData() {
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.Runtime.Serialization.DataContractAttribute(Namespace = "")]
     public class transmitDataBody {
         
@@ -23,6 +36,32 @@ namespace Benchmark.Integration.Push.GALRORA3.ECaseService {
             this.ucn = ucn;
             this.applicationID = applicationID;
             this.xml = xml;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public class transmitDataResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="transmitDataResponse", Namespace="https://eservice.ixmefen.com", Order=0)]
+        public Benchmark.Integration.Push.GALRORA3.ECaseService.transmitDataResponseBody Body;
+        
+        public transmitDataResponse() {
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace = "")]
+    public class transmitDataResponseBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string key;
+        
+        public transmitDataResponseBody() {
         }
     }
 }

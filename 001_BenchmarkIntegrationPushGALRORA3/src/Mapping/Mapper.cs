@@ -1,8 +1,6 @@
 using AutoMapper;
 using Benchmark.Integration.Push.GALRORA3.Model;
 using Clerk.CaseManagement.GALRORA.Contracts.Model;
-using Clerk.CaseManagement.GALRORA.Contracts.Service;
-using Clerk.CaseManagement.GALRORA.Contracts.Service.Model;
 
 namespace Benchmark.Integration.Push.GALRORA3.Mapping
 {
