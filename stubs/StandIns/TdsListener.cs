@@ -38,7 +38,6 @@ sealed class TdsSession(TcpClient client, string mariaDbSocket)
     public void Serve()
     {
         using (client)
-        using (db)
         {
             try
             {
@@ -56,6 +55,10 @@ sealed class TdsSession(TcpClient client, string mariaDbSocket)
                 }
             }
             catch (IOException) { }
+            finally
+            {
+                db?.Dispose();
+            }
         }
     }
 
@@ -144,6 +147,8 @@ sealed class TdsSession(TcpClient client, string mariaDbSocket)
             reply.Error(18456, $"Login failed for user '{user}'. {ex.Message}", 14).Done(0xFD, 0x0002, 0, 0);
             return false;
         }
+        // The database, the SQL collation (which the client sends with its string parameters) and
+        // the packet size.
         reply.EnvChange(1, database, "master")
             .Byte(0xE3).UShort(8).Byte(7).Byte(5).Bytes(Collation).Byte(0)
             .EnvChange(4, packetSize.ToString(), packetSize.ToString());
