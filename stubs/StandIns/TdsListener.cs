@@ -124,15 +124,14 @@ sealed class TdsSession(TcpClient client, string mariaDbSocket)
 
     bool Login(byte[] login, TdsWriter reply)
     {
-        string Field(int at) => Encoding.Unicode.GetString(login, BinaryPrimitives.ReadUInt16LittleEndian(login.AsSpan(at)),
-            BinaryPrimitives.ReadUInt16LittleEndian(login.AsSpan(at + 2)) * 2);
+        // Each field is given by its offset and its length in characters.
+        byte[] Field(int at) => login.AsSpan(BinaryPrimitives.ReadUInt16LittleEndian(login.AsSpan(at)),
+            BinaryPrimitives.ReadUInt16LittleEndian(login.AsSpan(at + 2)) * 2).ToArray();
         packetSize = Math.Max(512, (int)BinaryPrimitives.ReadUInt32LittleEndian(login.AsSpan(8)));
-        var user = Field(40);
+        var user = Encoding.Unicode.GetString(Field(40));
         // The password is sent with each byte's nibbles swapped, then XORed with 0xA5.
-        var start = BinaryPrimitives.ReadUInt16LittleEndian(login.AsSpan(44));
-        var password = login.AsSpan(start, BinaryPrimitives.ReadUInt16LittleEndian(login.AsSpan(46)) * 2).ToArray()
-            .Select(b => (byte)((b ^ 0xA5) << 4 & 0xF0 | (b ^ 0xA5) >> 4)).ToArray();
-        var database = Field(68);
+        var password = Field(44).Select(b => (byte)((b ^ 0xA5) << 4 & 0xF0 | (b ^ 0xA5) >> 4)).ToArray();
+        var database = Encoding.Unicode.GetString(Field(68));
         try
         {
             db = new MySqlConnection(new MySqlConnectionStringBuilder
