@@ -7,6 +7,7 @@ using ServiceDescription = System.Web.Services.Description.ServiceDescription;
 using System.Xml.Serialization;
 using Clerk.CaseManagement.GALRORA.Contracts;
 using Clerk.CaseManagement.GALRORA.Contracts.Model;
+using Clerk.CaseManagement.GALRORA.Contracts.Model.Reply;
 using Xunit;
 
 namespace Backend.Tests
@@ -79,6 +80,17 @@ namespace Backend.Tests
                 Assert.Equal(new[] { "Division 4" }, copy.CurrentDivisions);
                 Assert.Equal(new[] { "Judge Ruth Moss" }, copy.CurrentJudgeNames);
             }
+        }
+
+        [Fact]
+        public void FlexQueryReplyKeepsItsReceiptId()
+        {
+            var contract = new DataContractSerializer(typeof(FlexQueryReply));
+            var stream = new MemoryStream();
+            contract.WriteObject(stream, new FlexQueryReply { Status = ResultStatus.OK, ReceiptId = 4711 });
+            stream.Position = 0;
+
+            Assert.Equal(4711, ((FlexQueryReply)contract.ReadObject(stream)).ReceiptId);
         }
     }
 }

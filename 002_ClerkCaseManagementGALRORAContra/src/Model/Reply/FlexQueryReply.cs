@@ -14,6 +14,7 @@ namespace Clerk.CaseManagement.GALRORA.Contracts.Model.Reply
         [DataMember(Order = 1)]
         public ResultStatus Status { get; set; }
 
+        [DataMember(Order = 2)]
         public long ReceiptId { get; set; }
     }
 }
