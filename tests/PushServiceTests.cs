@@ -3,9 +3,13 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.ServiceModel;
 using System.Threading;
 using System.Xml.Serialization;
 using Benchmark.Integration.Push.GALRORA3;
+using Benchmark.Integration.Push.GALRORA3.DataAccess;
+using Benchmark.Integration.Push.GALRORA3.ECaseService;
 using Clerk.CaseManagement.GALRORA.Contracts.Model;
 using Mono.Debugger.Soft;
 using Xunit;
@@ -67,6 +71,21 @@ namespace Backend.Tests
             Assert.Contains(log, x => x.StartsWith("Information\tReceiveCase\t\t2024-CF-000101\t2024-CF-000101-"));
             Assert.Contains("Information\tSending Party Changes End\t\t\t", log);
             Assert.Equal(new[] { "Information\tUpdating Last Run\t\t\t", "Information\tEnd Process\t\t\t" }, log.Skip(log.Count - 2));
+        }
+
+        [Fact]
+        public void EachSendClosesItsClientAlsoWhenTheServiceFails()
+        {
+            var access = new ServiceAccess();
+            var clients = new List<ECaseServiceClient>();
+            var field = typeof(ServiceAccess).GetField("service", BindingFlags.NonPublic | BindingFlags.Instance);
+            var factory = (Func<ECaseServiceClient>)field.GetValue(access);
+            field.SetValue(access, (Func<ECaseServiceClient>)(() => { clients.Add(factory()); return clients.Last(); }));
+
+            Assert.StartsWith("A-", access.ReceiveCase("A", applicationID.OB, new GalroraCaseMaster()));
+            Assert.Throws<FaultException>(() => access.ReceiveParties("", applicationID.OB, new List<GalroraParty>()));
+
+            Assert.Equal(new[] { CommunicationState.Closed, CommunicationState.Closed }, clients.Select(x => x.State).ToArray());
         }
 
         [Fact]

@@ -15,7 +15,7 @@ namespace Benchmark.Integration.Push.GALRORA3.DataAccess
     {
         /// <summary>
         /// A factory rather than one client, so each call builds a fresh client and binding from
-        /// the configured URL.
+        /// the configured URL; each send closes its client.
         /// </summary>
         private readonly Func<ECaseServiceClient> service;
         private readonly bool test;
@@ -78,7 +78,11 @@ namespace Benchmark.Integration.Push.GALRORA3.DataAccess
             var xml = GetXML(charges);
             // In test mode nothing is sent and callers get null.
             if (Test(ucn, xml)) return null;
-            string value = service().transmitData(ucn, applicationId, xml);
+            string value;
+            using (var client = service())
+            {
+                value = client.transmitData(ucn, applicationId, xml);
+            }
             LogResult(ucn, value);
             return value;
         }
@@ -87,7 +91,11 @@ namespace Benchmark.Integration.Push.GALRORA3.DataAccess
         {
             var xml = GetXML(masterCase);
             if (Test(ucn, xml)) return null;
-            string value = service().transmitData(ucn, applicationId, xml);
+            string value;
+            using (var client = service())
+            {
+                value = client.transmitData(ucn, applicationId, xml);
+            }
             LogResult(ucn, value);
             return value;
         }
@@ -96,7 +104,11 @@ namespace Benchmark.Integration.Push.GALRORA3.DataAccess
         {
             var xml = GetXML(parties);
             if (Test(ucn, xml)) return null;
-            string value = service().transmitData(ucn, applicationId, xml);
+            string value;
+            using (var client = service())
+            {
+                value = client.transmitData(ucn, applicationId, xml);
+            }
             LogResult(ucn, value);
             return value;
         }
