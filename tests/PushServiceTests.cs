@@ -185,7 +185,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void AFailingCaseIsLoggedAndAFailureBeforeTheLastRunKeepsIt()
+        public void AFailingSendOrAFailureBeforeTheLastRunIsLoggedAndKeepsIt()
         {
             StandIns.Sql("INSERT INTO Cases (CaseID, UniformCaseNumber) VALUES (1, ''), (2, 'B');" +
                 "INSERT INTO Entities (EntityID, FirstName, LastName) VALUES (1, 'Ann', 'Lee');" +
@@ -195,7 +195,16 @@ namespace Backend.Tests
 
             Assert.Equal(new[] { "OB-B.xml", "OB-B.xml" }, StandIns.Received("ecase").Select(Call));
             Assert.Contains(StandIns.ServiceLog(), x => x.StartsWith("Error\t\tSystem.ServiceModel.FaultException: ucn is blank"));
-            Assert.True(StandIns.LastRun() > DateTime.Now.AddMinutes(-5));
+            Assert.Equal(new DateTime(1900, 1, 1), StandIns.LastRun());
+
+            // A failing charge or party send of a case whose own row did not change keeps it too.
+            foreach (var row in new[] { "Charges (CaseID, ChargeSequenceNumber) VALUES (1, '1')", "Parties (CaseID, PartyTrackingId, EntityID) VALUES (1, 'P2', 1)" })
+            {
+                StandIns.Sql("DELETE FROM Charges; DELETE FROM Parties; UPDATE Cases SET ModifiedDate = '2000-01-01'; " +
+                    "UPDATE LastRun SET LastRunTime = '2001-01-01'; INSERT INTO " + row + ";");
+                PushServiceWorker.DoWork();
+                Assert.Equal(new DateTime(2001, 1, 1), StandIns.LastRun());
+            }
 
             StandIns.Sql("UPDATE LastRun SET LastRunTime = '1900-01-01'; RENAME TABLE Entities TO EntitiesAway;");
             try

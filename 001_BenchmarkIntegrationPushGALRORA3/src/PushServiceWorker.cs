@@ -30,10 +30,13 @@ namespace Benchmark.Integration.Push.GALRORA3
             });
         }
 
+        // Set when a case, charge or party send fails during a run.
+        private static bool sendFailed;
+
         /// <summary>
         /// Cases are sent before charges and parties, and the last-run time is saved only if every
-        /// step returns without throwing; a failure before then leaves it unchanged, so the same
-        /// changes are picked up again next run.
+        /// step returns without throwing and every send went through; otherwise it is left
+        /// unchanged, so the same changes are picked up again next run.
         /// </summary>
         public static void DoWork()
         {
@@ -49,11 +52,15 @@ namespace Benchmark.Integration.Push.GALRORA3
                 }
                 var service = new ServiceAccess();
                 var changes = GetPushCases();
+                sendFailed = false;
                 SendCaseChanges(changes, service);
                 SendChargeChanges(changes, service);
                 SendPartyChanges(changes, service);
-                WriteLog("Updating Last Run");
-                DataAccess.DataAccess.UpdateLastRan(changes.LastRan);
+                if (!sendFailed)
+                {
+                    WriteLog("Updating Last Run");
+                    DataAccess.DataAccess.UpdateLastRan(changes.LastRan);
+                }
                 WriteLog("End Process");
             }
             catch (Exception ex)
@@ -90,7 +97,7 @@ namespace Benchmark.Integration.Push.GALRORA3
             {
 
                 // A failure is logged and only skips the rest of this case's batches; other cases
-                // still go out.
+                // still go out, and the last-run time is kept.
                 try
                 {
                     foreach (var batch in Mapper.Map<List<GalroraParty>>(@group.ToList()).Batch(5))
@@ -101,6 +108,7 @@ namespace Benchmark.Integration.Push.GALRORA3
                 catch (Exception err)
                 {
                     WriteLog(err.ToString(), EventLogEntryType.Error);
+                    sendFailed = true;
                 }
             }
 
@@ -127,6 +135,7 @@ namespace Benchmark.Integration.Push.GALRORA3
                 catch (Exception err)
                 {
                     WriteLog(err.ToString(), EventLogEntryType.Error);
+                    sendFailed = true;
                 }
             }
 
@@ -157,6 +166,7 @@ namespace Benchmark.Integration.Push.GALRORA3
                 catch (Exception err)
                 {
                     WriteLog(err.ToString(), EventLogEntryType.Error);
+                    sendFailed = true;
                 }
             }
 
