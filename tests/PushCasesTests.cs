@@ -33,7 +33,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void AnEndpointThatDoesNotAnswerIsTriedSixTimesAndTheRunGoesOn()
+        public void AnEndpointThatDoesNotAnswerIsTriedSixTimesAndTheRunGoesOnButKeepsTheLastRun()
         {
             StandIns.Sql("INSERT INTO Cases (CaseID, UniformCaseNumber) VALUES (1, '2024-CF-000101');");
 
@@ -43,7 +43,7 @@ namespace Backend.Tests
             Assert.Equal(6, log.Count(x => x.StartsWith("Error\tMessage(s) from inner webservice error ")));
             Assert.Contains("Error\tCould not connect to webservice after 5 tries, cases=\t\t2024-CF-000101\t", log);
             Assert.Equal("Information\tEnd Process\t\t\t", log.Last());
-            Assert.True(StandIns.LastRun() > DateTime.Now.AddMinutes(-5));
+            Assert.Equal(new DateTime(1900, 1, 1), StandIns.LastRun());
         }
     }
 }

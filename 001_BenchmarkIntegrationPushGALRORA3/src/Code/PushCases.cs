@@ -11,11 +11,11 @@ namespace Benchmark.Integration.Push.GALRORA3.Code
 {
     internal static class PushCases
     {
-        private static void Push(List<string> updCases, string endpoint)
+        private static bool Push(List<string> updCases, string endpoint)
         {
             // An empty list returns at once; a null list passes this check, because the comparison
             // is false, and fails later.
-            if (updCases?.Count < 1) return;
+            if (updCases?.Count < 1) return true;
 
             var updates = new Update
             {
@@ -80,20 +80,21 @@ namespace Benchmark.Integration.Push.GALRORA3.Code
                 }
             }
 
-            // On failure the batch is skipped and the run goes on; the last-run time is still
-            // updated afterwards.
+            // On failure the batch is skipped and the run goes on; the last-run time is then kept,
+            // so these cases go again next run.
             if (!worked)
             {
                 DataAccess.DataAccess.WriteServiceLog("Error", $"Could not connect to webservice after 5 tries, cases=", string.Empty, string.Join(",", updCases), string.Empty);
-                return;
+                return false;
             }
 
             DataAccess.DataAccess.WriteServiceLog("Progress", $"SUCCESS: Pushed {updates.CaseUpdates.Length} case{(updates.CaseUpdates.Length == 1 ? string.Empty : "s")} with {updates.CaseUpdates.Sum(x => x.Parts.Length)} parts", string.Empty, string.Empty, string.Empty);
+            return true;
         }
 
         /// <summary>
         /// Pushes the changed case numbers in batches, then records the last-run time that the
-        /// procedure returned.
+        /// procedure returned if every batch went through.
         /// </summary>
         public static void Execute()
         {
@@ -111,13 +112,14 @@ namespace Benchmark.Integration.Push.GALRORA3.Code
             var allCases = updCases.Count;
 
             // PUSH CASES
+            var pushed = true;
             for (var pg = 1; pg <= (allCases / batchSize) + 1; pg++)
             {
                 var caseSet = updCases.Skip((pg - 1) * batchSize).Take(batchSize).ToList();
-                Push(caseSet.Select(x => x.UniformCaseNumber).ToList(), endpoint);
+                pushed &= Push(caseSet.Select(x => x.UniformCaseNumber).ToList(), endpoint);
             }
 
-            DataAccess.DataAccess.UpdateLastRan(cases.LastRan);
+            if (pushed) DataAccess.DataAccess.UpdateLastRan(cases.LastRan);
         }
     }
 }
