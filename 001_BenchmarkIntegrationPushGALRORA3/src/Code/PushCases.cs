@@ -47,15 +47,16 @@ namespace Benchmark.Integration.Push.GALRORA3.Code
             bool worked = false;
             DataAccess.DataAccess.WriteServiceLog("Progress", $"Attempting {updCases.Count} cases, {updates.CaseUpdates.Sum(x => x.Parts.Length)} parts", string.Empty, string.Join(",", updates.CaseUpdates.Select(x => x.CaseId)), string.Empty);
 
-            // Any exception, including one thrown while logging, counts as a failed attempt and is
-            // retried with the same request.
-            while (i++ <= 5)
+            // An exception before the service answers counts as a failed attempt and is retried with
+            // the same request; one thrown after it, while logging the answer, is logged only.
+            while (!worked && i++ <= 5)
             {
                 try
                 {
                     using (var cli = new PortTypeClient(basicBinding, endpointAddr))
                     {
                         cli.allCourtsUpdate(updates, out result, out resUpdate);
+                        worked = true;
                         // Errors reported for single cases in the response do not cause a retry;
                         // they are only logged.
                         var allUpdates = result.CourtsUpdatesAndResults.Length;
@@ -69,7 +70,6 @@ namespace Benchmark.Integration.Push.GALRORA3.Code
                         }
 
                         DataAccess.DataAccess.WriteServiceLog("Progress", $"{allUpdates} updated, {errrCount} error{(errrCount == 1 ? string.Empty : "s")}", string.Empty, string.Join(",", updCases), string.Empty);
-                        worked = true;
                         break;
                     }
                 }
