@@ -173,12 +173,13 @@ namespace Backend.Tests
             Assert.Contains("<LocalCaseNumber>CF101</LocalCaseNumber>", warnings[0]);
 
             var xmlPath = Path.Combine(Path.GetTempPath(), "xmlpath-" + Guid.NewGuid());
-            StandIns.Sql("UPDATE LastRun SET LastRunTime = '1900-01-01'");
+            // Five more parties make a second party call for the same case within the second.
+            StandIns.Sql("UPDATE LastRun SET LastRunTime = '1900-01-01'; INSERT INTO Parties (CaseID, PartyTrackingId, EntityID) VALUES (1,'P2',1), (1,'P3',1), (1,'P4',1), (1,'P5',1), (1,'P6',1);");
             Settings.DoWork(("XMLPath", xmlPath));
-            Assert.Equal(3, StandIns.Received("ecase").Length);
-            foreach (var method in new[] { "ReceiveCase", "ReceiveCharge", "ReceiveParties" })
+            Assert.Equal(4, StandIns.Received("ecase").Length);
+            foreach (var (method, files) in new[] { ("ReceiveCase", 1), ("ReceiveCharge", 1), ("ReceiveParties", 2) })
             {
-                Assert.StartsWith("2024-CF-000101-", Path.GetFileName(Directory.GetFiles(Path.Combine(xmlPath, method)).Single()));
+                Assert.Equal(files, Directory.GetFiles(Path.Combine(xmlPath, method)).Count(x => Path.GetFileName(x).StartsWith("2024-CF-000101-")));
             }
             Assert.Contains("<LocalCaseNumber>CF101</LocalCaseNumber>", File.ReadAllText(Directory.GetFiles(Path.Combine(xmlPath, "ReceiveCase")).Single()));
             Directory.Delete(xmlPath, true);

@@ -50,9 +50,9 @@ namespace Benchmark.Integration.Push.GALRORA3.DataAccess
                 {
                     Directory.CreateDirectory(basePath);
                 }
-                // The 12-hour clock with AM/PM keeps names distinct only to the second, so a
-                // second file for the same ucn in that second overwrites the first.
-                File.WriteAllText(Path.Combine(basePath, ucn + "-" + DateTime.Now.ToString("yyyy-MM-dd_hh-mm-ss-tt") + ".xml"), xml);
+                // The 12-hour clock with AM/PM and milliseconds keeps names distinct, so a second
+                // batch for the same ucn within one second gets a file of its own.
+                File.WriteAllText(Path.Combine(basePath, ucn + "-" + DateTime.Now.ToString("yyyy-MM-dd_hh-mm-ss-fff-tt") + ".xml"), xml);
             }
             return test;
         }
