@@ -73,16 +73,20 @@ namespace Benchmark.Integration.Push.GALRORA3.DataAccess
             }
         }
 
+        private string Transmit(string ucn, applicationID applicationId, string xml)
+        {
+            using (var client = service())
+            {
+                return client.transmitData(ucn, applicationId, xml);
+            }
+        }
+
         public string ReceiveCharge(string ucn, applicationID applicationId, List<GalroraCharge> charges)
         {
             var xml = GetXML(charges);
             // In test mode nothing is sent and callers get null.
             if (Test(ucn, xml)) return null;
-            string value;
-            using (var client = service())
-            {
-                value = client.transmitData(ucn, applicationId, xml);
-            }
+            string value = Transmit(ucn, applicationId, xml);
             LogResult(ucn, value);
             return value;
         }
@@ -91,11 +95,7 @@ namespace Benchmark.Integration.Push.GALRORA3.DataAccess
         {
             var xml = GetXML(masterCase);
             if (Test(ucn, xml)) return null;
-            string value;
-            using (var client = service())
-            {
-                value = client.transmitData(ucn, applicationId, xml);
-            }
+            string value = Transmit(ucn, applicationId, xml);
             LogResult(ucn, value);
             return value;
         }
@@ -104,11 +104,7 @@ namespace Benchmark.Integration.Push.GALRORA3.DataAccess
         {
             var xml = GetXML(parties);
             if (Test(ucn, xml)) return null;
-            string value;
-            using (var client = service())
-            {
-                value = client.transmitData(ucn, applicationId, xml);
-            }
+            string value = Transmit(ucn, applicationId, xml);
             LogResult(ucn, value);
             return value;
         }
