@@ -24,7 +24,7 @@ namespace Benchmark.Integration.Push.GALRORA3
             {
                 cfg.AllowNullDestinationValues = true;
                 cfg.AllowNullCollections = true;
-                cfg.CreateMap<PushGalroRaCase, GalroraCaseMaster>();
+                cfg.CreateMap<PushGalroraCase, GalroraCaseMaster>();
                 cfg.CreateMap<PushGalroraCharge, GalroraCharge>();
                 cfg.CreateMap<PushGalroraParty, GalroraParty>();
             });
@@ -119,7 +119,7 @@ namespace Benchmark.Integration.Push.GALRORA3
         {
             WriteLog("Sending Case Changes Start");
             var caseids = changes.UpdateCase.Select(x => x.CaseID).ToList();
-            var casecontainers = new List<PushGalroRaCase>();
+            var casecontainers = new List<PushGalroraCase>();
             foreach (var batch in caseids.Batch(1000))
             {
                 casecontainers.AddRange(DataAccess.DataAccess.GetCases(String.Join(",", batch)));

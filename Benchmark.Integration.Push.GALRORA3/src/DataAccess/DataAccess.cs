@@ -328,12 +328,12 @@ namespace Benchmark.Integration.Push.GALRORA3.DataAccess
             }
         }
 
-        public static List<PushGalroRaCase> GetCases(string caseIds)
+        public static List<PushGalroraCase> GetCases(string caseIds)
         {
             using (var conn = GetConnection(true))
             {
                 Type[] types = new Type[] {
-                        typeof(PushGalroRaCase),
+                        typeof(PushGalroraCase),
                         typeof(GalroraCodeRecord),
                         typeof(GalroraCodeRecord),
                         typeof(GalroraCodeRecord),
@@ -351,9 +351,9 @@ namespace Benchmark.Integration.Push.GALRORA3.DataAccess
                     };
                 // Reads by fixed position, so the indexes must match the types array. Indexes 3
                 // and 11 are never read.
-                Func<object[], PushGalroRaCase> map = (objects) =>
+                Func<object[], PushGalroraCase> map = (objects) =>
                 {
-                    var item = objects[0] as PushGalroRaCase;
+                    var item = objects[0] as PushGalroraCase;
                     var caseClassification = objects[1] as GalroraCodeRecord;
                     var caseFlags = objects[2] as GalroraCodeRecord;
                     var currentDivisions = objects[7] as GalroraCodeRecord;

@@ -6,7 +6,7 @@ namespace Benchmark.Integration.Push.GALRORA3.Model
     /// <summary>
     /// A case row plus the application ID it is sent with.
     /// </summary>
-    class PushGalroRaCase : GalroraCaseMaster
+    class PushGalroraCase : GalroraCaseMaster
     {
         public applicationID ApplicationId { get; set; }
     }
