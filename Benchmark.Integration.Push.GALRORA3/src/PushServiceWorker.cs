@@ -9,7 +9,6 @@ using Benchmark.Integration.Push.GALRORA3.DataAccess;
 using Benchmark.Integration.Push.GALRORA3.ECaseService;
 using Benchmark.Integration.Push.GALRORA3.Model;
 using Clerk.CaseManagement.GALRORA.Contracts.Model;
-using PushModel = Benchmark.Integration.Push.GALRORA3.Model.PushModel;
 
 namespace Benchmark.Integration.Push.GALRORA3
 {
@@ -69,7 +68,7 @@ namespace Benchmark.Integration.Push.GALRORA3
             }
         }
 
-        private static global::Benchmark.Integration.Push.GALRORA3.Model.PushModel GetPushCases()
+        private static PushModel GetPushCases()
         {
             WriteLog("Getting Updates Start");
             var result = DataAccess.DataAccess.GetCasesToPush();
@@ -77,7 +76,7 @@ namespace Benchmark.Integration.Push.GALRORA3
             return result;
         }
 
-        private static void SendPartyChanges(Benchmark.Integration.Push.GALRORA3.Model.PushModel changes, ServiceAccess service)
+        private static void SendPartyChanges(PushModel changes, ServiceAccess service)
         {
             WriteLog("Sending Party Changes Start");
             // Case IDs go to the query as comma-joined lists of at most 1000, e.g. 2500 IDs make
@@ -100,9 +99,9 @@ namespace Benchmark.Integration.Push.GALRORA3
                 // still go out, and the last-run time is kept.
                 try
                 {
-                    foreach (var batch in Mapper.Map<List<GalroraParty>>(@group.ToList()).Batch(5))
+                    foreach (var batch in Mapper.Map<List<GalroraParty>>(group.ToList()).Batch(5))
                     {
-                        service.ReceiveParties(@group.Key, @group.ElementAt(0).ApplicationId, batch.ToList());
+                        service.ReceiveParties(group.Key, group.ElementAt(0).ApplicationId, batch.ToList());
                     }
                 }
                 catch (Exception err)
@@ -115,7 +114,7 @@ namespace Benchmark.Integration.Push.GALRORA3
             WriteLog("Sending Party Changes End");
         }
 
-        private static void SendCaseChanges(Benchmark.Integration.Push.GALRORA3.Model.PushModel changes, ServiceAccess service)
+        private static void SendCaseChanges(PushModel changes, ServiceAccess service)
         {
             WriteLog("Sending Case Changes Start");
             var caseids = changes.UpdateCase.Select(x => x.CaseID).ToList();
@@ -129,8 +128,7 @@ namespace Benchmark.Integration.Push.GALRORA3
                 // Each case is sent alone, so one failing case does not stop the others.
                 try
                 {
-                    var test = Mapper.Map<GalroraCaseMaster>(casecontainer);
-                    service.ReceiveCase(casecontainer.UniformCaseNumber, casecontainer.ApplicationId, test);
+                    service.ReceiveCase(casecontainer.UniformCaseNumber, casecontainer.ApplicationId, Mapper.Map<GalroraCaseMaster>(casecontainer));
                 }
                 catch (Exception err)
                 {
@@ -142,7 +140,7 @@ namespace Benchmark.Integration.Push.GALRORA3
             WriteLog("Sending Case Changes End");
         }
 
-        private static void SendChargeChanges(Benchmark.Integration.Push.GALRORA3.Model.PushModel changes, ServiceAccess service)
+        private static void SendChargeChanges(PushModel changes, ServiceAccess service)
         {
             WriteLog("Sending Charge Changes Start");
             var caseids = changes.UpdateCharges.Select(x => x.CaseID).ToList();
@@ -158,9 +156,9 @@ namespace Benchmark.Integration.Push.GALRORA3
             {
                 try
                 {
-                    foreach (var batch in Mapper.Map<List<GalroraCharge>>(@group.ToList()).Batch(5))
+                    foreach (var batch in Mapper.Map<List<GalroraCharge>>(group.ToList()).Batch(5))
                     {
-                        service.ReceiveCharge(group.Key, @group.ElementAt(0).ApplicationId, batch.ToList());
+                        service.ReceiveCharge(group.Key, group.ElementAt(0).ApplicationId, batch.ToList());
                     }
                 }
                 catch (Exception err)
