@@ -76,8 +76,8 @@ namespace Benchmark.Integration.Push.GALRORA3.DataAccess
                 // FirstOrDefault gives DateTime.MinValue when the first set has no rows.
                 returnResults.LastRan = changes.Read<DateTime>(buffered: true).FirstOrDefault();
                 returnResults.UpdateCase = getData();
-                returnResults.UpdateCharges = getData().ToList();
-                returnResults.UpdateParties = getData().ToList();
+                returnResults.UpdateCharges = getData();
+                returnResults.UpdateParties = getData();
             }
 
             return returnResults;
@@ -150,8 +150,8 @@ namespace Benchmark.Integration.Push.GALRORA3.DataAccess
                     item.Status = nextCode();
                     item.Type = nextCode();
 
-                    // Consumes the next seven objects: contact info, address, three address codes,
-                    // telephone and one code.
+                    // Consumes the next nine objects: contact info, address, four address codes,
+                    // telephone, its type and the email code.
                     var contactInfo = GetContactInfo(next, nextCode);
 
                     // A last name with no first name marks the party as an organization, so the
@@ -214,41 +214,41 @@ namespace Benchmark.Integration.Push.GALRORA3.DataAccess
         /// contact info, address, country, state, street code, address type, telephone, telephone
         /// type, email code.
         /// </summary>
-        private static GalroraContactInformation GetContactInfo(Func<object> get, Func<GalroraCodeRecord> getR)
+        private static GalroraContactInformation GetContactInfo(Func<object> next, Func<GalroraCodeRecord> nextCode)
         {
-            var retVal = get?.Invoke() as GalroraContactInformation;
-            retVal.AddressInfo = new List<GalroraContactAddress>();
+            var contactInfo = next() as GalroraContactInformation;
+            contactInfo.AddressInfo = new List<GalroraContactAddress>();
 
-            var add = get?.Invoke() as GalroraContactAddress;
-            add.Country = getR?.Invoke();
-            add.State = getR?.Invoke();
-            var addrs = getR?.Invoke();
+            var address = next() as GalroraContactAddress;
+            address.Country = nextCode();
+            address.State = nextCode();
+            var street = nextCode();
             // Street lines arrive packed in one code description, separated by "|||"; for example
             // "1 Main St|||Apt 2" becomes two lines, and empty pieces are dropped.
-            if (!string.IsNullOrWhiteSpace(addrs.CodeDescription))
+            if (!string.IsNullOrWhiteSpace(street.CodeDescription))
             {
-                add.Street = new StreetLines();
-                add.Street.AddRange(addrs.CodeDescription.Split(new string[] { "|||" }, StringSplitOptions.RemoveEmptyEntries));
+                address.Street = new StreetLines();
+                address.Street.AddRange(street.CodeDescription.Split(new string[] { "|||" }, StringSplitOptions.RemoveEmptyEntries));
             }
-            add.Type = getR?.Invoke();
+            address.Type = nextCode();
 
-            retVal.AddressInfo.Add(add);
+            contactInfo.AddressInfo.Add(address);
 
-            retVal.TelephoneInfo = new List<GalroraContactTelephone>();
+            contactInfo.TelephoneInfo = new List<GalroraContactTelephone>();
 
-            var tel = get?.Invoke() as GalroraContactTelephone;
-            tel.Type = getR?.Invoke();
-            retVal.TelephoneInfo.Add(tel);
+            var telephone = next() as GalroraContactTelephone;
+            telephone.Type = nextCode();
+            contactInfo.TelephoneInfo.Add(telephone);
 
-            var es = getR?.Invoke();
+            var emails = nextCode();
             // Emails arrive as one comma-separated string; empty pieces are kept here.
-            if (!string.IsNullOrWhiteSpace(es.CodeDescription))
+            if (!string.IsNullOrWhiteSpace(emails.CodeDescription))
             {
-                retVal.EmailInfo = new List<GalroraContactEmail>();
-                retVal.EmailInfo.AddRange(es.CodeDescription.Split(new char[] { ',' }).Select(x => new GalroraContactEmail() { EmailAddress = x }));
+                contactInfo.EmailInfo = new List<GalroraContactEmail>();
+                contactInfo.EmailInfo.AddRange(emails.CodeDescription.Split(new char[] { ',' }).Select(x => new GalroraContactEmail() { EmailAddress = x }));
             }
 
-            return retVal;
+            return contactInfo;
         }
 
         public static List<PushGalroraCharge> GetCaseCharges(string caseIds)
