@@ -61,15 +61,15 @@ namespace Benchmark.Integration.Push.GALRORA3.Code
                         // they are only logged.
                         var allUpdates = result.CourtsUpdatesAndResults.Length;
                         var errors = result.CourtsUpdatesAndResults.Where(x => x.Error != null);
-                        var errrCount = errors.Count();
+                        var errorCount = errors.Count();
 
-                        var errrCnt = 0;
+                        var errorNumber = 0;
                         foreach (var item in errors)
                         {
-                            DataAccess.DataAccess.WriteServiceLog("Error", $"Error {++errrCnt} of {errrCount}", item.Error.Message, string.Join(",", updCases), string.Empty);
+                            DataAccess.DataAccess.WriteServiceLog("Error", $"Error {++errorNumber} of {errorCount}", item.Error.Message, string.Join(",", updCases), string.Empty);
                         }
 
-                        DataAccess.DataAccess.WriteServiceLog("Progress", $"{allUpdates} updated, {errrCount} error{(errrCount == 1 ? string.Empty : "s")}", string.Empty, string.Join(",", updCases), string.Empty);
+                        DataAccess.DataAccess.WriteServiceLog("Progress", $"{allUpdates} updated, {errorCount} error{(errorCount == 1 ? string.Empty : "s")}", string.Empty, string.Join(",", updCases), string.Empty);
                         break;
                     }
                 }
