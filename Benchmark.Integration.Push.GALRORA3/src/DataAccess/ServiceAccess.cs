@@ -24,11 +24,10 @@ namespace Benchmark.Integration.Push.GALRORA3.DataAccess
         public ServiceAccess()
         {
             service = () => ServiceHelper.GetGalroraService(ConfigurationManager.AppSettings["GalroraServiceURL"]);
-            var testValue = ConfigurationManager.AppSettings["Test"];
             xmlPath = ConfigurationManager.AppSettings["XMLPath"];
             // A missing or unparsable "Test" value leaves test false, so records are sent for
             // real.
-            bool.TryParse(testValue, out test);
+            bool.TryParse(ConfigurationManager.AppSettings["Test"], out test);
 
         }
 
