@@ -5,8 +5,7 @@ namespace Clerk.CaseManagement.GALRORA.Contracts.Model
 	#region CheckClassInitialization
 
 	/// <summary>
-	/// One scheduled court event. The file is named GalroraCourtCaseEvent, but the contract name on
-	/// the wire comes from the class name, GalroraCaseCourtEvent.
+	/// One scheduled court event.
 	/// </summary>
 	[DataContract()]
 	public class GalroraCaseCourtEvent 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using Contract=Clerk.CaseManagement.GALRORA.Contracts.Model.SearchCriteria;
-using Reply=Clerk.CaseManagement.GALRORA.Contracts.Model.Reply;
 
 namespace Clerk.CaseManagement.GALRORA.Contracts.Model {
     /// <summary>

@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 namespace Clerk.CaseManagement.GALRORA.Contracts.Model.Reply
 {
     /// <summary>
-    /// Reply that returns one document's content. The class name does not match the file name.
+    /// Reply that returns one document's content.
     /// </summary>
     [DataContract]
     public class ElectronicDocumentReply : IDocumentReply
